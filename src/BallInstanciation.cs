@@ -1,0 +1,49 @@
+using UnityEngine;
+using System.Collections;
+
+public class BallInstanciation : MonoBehaviour
+{
+	
+	public bool startInsall;
+	public GameObject BallInstall;
+	public GameObject MyBall;
+	
+	private int BallNumber;
+	private int instaCount;
+	
+	public Vector3 startPos;
+    /// <summary>
+    /// Static and shared by every cannon, so the last cannon to run Start sets the target for all
+    /// balls.
+    /// </summary>
+    public static Transform Target;
+
+	// Use this for initialization
+	void Start ()
+	{
+		startInsall = true;
+		startPos = GameObject.Find(this.gameObject.name+"/CannonPoint/PIPE/FruitShoot").transform.position;
+        Target = GameObject.Find(this.gameObject.name + "/ffp").transform;
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+			// The coroutine clears startInsall at once, so only one ball spawns every 2 seconds.
+			if(startInsall)
+		  {
+		     BallInstall = (GameObject)Instantiate(MyBall,startPos,MyBall.transform.rotation);
+			 BallInstall.gameObject.name = MyBall.name+BallNumber;
+		     BallNumber++;
+		     StartCoroutine(WaitforInstall());
+	      }
+	}	
+	
+	IEnumerator WaitforInstall()
+	{
+		startInsall = false;
+		yield return new WaitForSeconds(2.0f);
+		startInsall = true;
+		
+	}
+}
