@@ -37,4 +37,9 @@ public class Allmove : MonoBehaviour {
 			}
 		}
 	}
+
+	void OnCollisionEnter(Collision hit)
+	{
+		SphereHit = true;
+	}
 }

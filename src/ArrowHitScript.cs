@@ -212,7 +212,7 @@ public class ArrowHitScript : MonoBehaviour
 			// The small target tips over 90° about x, and the fruit spawner starts.
 			MyCollision.transform.root.gameObject.transform.Rotate(90.0f,0.0f,0.0f);
 			MyCollision.transform.root.gameObject.tag="Untagged";
-			Fruty.gameObject.GetComponent<Fruty_spawn>().enabled = true;
+			Fruty.gameObject.GetComponent<FruitProjection>().enabled = true;
 			}
 		
 		if(MyCollision.gameObject.tag == "Window")
@@ -228,8 +228,16 @@ public class ArrowHitScript : MonoBehaviour
 			// ClampForever holds the last frame of String_Fall so the string stays cut.
 			GameThread.animation["String_Fall"].wrapMode = WrapMode.ClampForever;
 			Destroy(this.gameObject,2.0f);
-		    gameBall.GetComponent<pedulum>().enabled = true;    
+		    gameBall.GetComponent<PenduRot>().enabled = true;    
 		}	
+		
+		if(MyCollision.gameObject.tag == "Head")
+		{
+			// A head hit hides the head until RavanasuraAnim's reset shows it again.
+			MyCollision.gameObject.renderer.enabled = false;
+			MyCollision.collider.enabled = false;
+			RavanasuraAnim.HeadCount++;
+		}
 		
 		if(MyCollision.gameObject.tag == "Fruit")
 		{
@@ -250,6 +258,7 @@ public class ArrowHitScript : MonoBehaviour
 			MyCollision.gameObject.collider.enabled = false;
 			MyCollision.gameObject.tag = "Untagged";
 			LevelPass.score += 500;
+			FruitCountLevel8.HitCount--;
 			Destroy(MyCollision.gameObject,2.0f);
 		}
 

@@ -13,8 +13,8 @@ public class BallInstanciation : MonoBehaviour
 	
 	public Vector3 startPos;
     /// <summary>
-    /// Static and shared by every cannon, so the last cannon to run Start sets the target for all
-    /// balls.
+    /// Shared by every cannon: each one points it at its own ffp just before it spawns a ball, whose
+    /// BallProjectile reads it in Awake.
     /// </summary>
     public static Transform Target;
 
@@ -23,7 +23,6 @@ public class BallInstanciation : MonoBehaviour
 	{
 		startInsall = true;
 		startPos = GameObject.Find(this.gameObject.name+"/CannonPoint/PIPE/FruitShoot").transform.position;
-        Target = GameObject.Find(this.gameObject.name + "/ffp").transform;
 	}
 	
 	// Update is called once per frame
@@ -32,6 +31,7 @@ public class BallInstanciation : MonoBehaviour
 			// The coroutine clears startInsall at once, so only one ball spawns every 2 seconds.
 			if(startInsall)
 		  {
+             Target = GameObject.Find(this.gameObject.name + "/ffp").transform;
 		     BallInstall = (GameObject)Instantiate(MyBall,startPos,MyBall.transform.rotation);
 			 BallInstall.gameObject.name = MyBall.name+BallNumber;
 		     BallNumber++;

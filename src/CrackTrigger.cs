@@ -35,7 +35,7 @@ public class CrackTrigger : MonoBehaviour
         RandGreen = Random.Range(0, 1f);
         RandBlue = Random.Range(0, 1f);
 
-        if (GameObject.Find("CrackersParent") == null)
+        if (GameObject.Find("CrackerParent") == null)
         {
             CrackerParent = new GameObject();
             CrackerParent.name = "CrackerParent";
@@ -43,7 +43,7 @@ public class CrackTrigger : MonoBehaviour
         }
         else
         {
-            CrackerParent = GameObject.Find("CrackersParent");
+            CrackerParent = GameObject.Find("CrackerParent");
         }
 
     }

@@ -156,13 +156,14 @@ public class GuiEvents : MonoBehaviour
 	{
 		OneTimFbPost = false;
 
+		// Strips the five-character "Level" prefix, e.g. "Level12" gives 12; a menu scene has no
+		// number after the prefix, so it gets -1, no start window and no start popup.
 		// The start popup sets isPaused, so gameplay is held until the play button runs
 		// StartPopUpOut.
-		StartPopUpIn();
-
-		// Strips the five-character "Level" prefix, e.g. "Level12" gives 12; a scene name without
-		// a number after the prefix throws here.
-		levelNumber=int.Parse(Application.loadedLevelName.Substring(5,Application.loadedLevelName.Length-5));
+		if(int.TryParse(Application.loadedLevelName.Substring(5,Application.loadedLevelName.Length-5),out levelNumber))
+			StartPopUpIn();
+		else
+			levelNumber=-1;
 
 		for (int i=0;i<LevelStartPop.Length;i++) 
 		{
@@ -735,9 +736,15 @@ public class GuiEvents : MonoBehaviour
 	
 	public void MusicButton()
 	{
+		PlayerPrefs.SetInt("Music",1-PlayerPrefs.GetInt("Music"));
+		GameObject.Find("AudioBg").GetComponent<AudioSource>().mute=PlayerPrefs.GetInt("Music")==1;
+		if (PlayerPrefs.GetInt("Music")==0)
+			GameObject.Find("AudioBg").GetComponent<AudioSource>().Play();
 	}
 	public void MuteButton()
 	{
+		PlayerPrefs.SetInt("Speaker",1-PlayerPrefs.GetInt("Speaker"));
+		GameObject.Find("Main Camera").GetComponent<AudioSource>().mute=PlayerPrefs.GetInt("Speaker")==1;
 	}
 	public void HomeButton()
 	{

@@ -33,4 +33,9 @@ public class particleEnabler : MonoBehaviour
 			Onetime = false;
 		}
 	}
+
+	void OnCollisionEnter(Collision hit)
+	{
+		ParticleHitter = true;
+	}
 }

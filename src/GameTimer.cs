@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts the level's time down while play is on; at 0 the game is over.
+/// </summary>
+public class GameTimer : MonoBehaviour
+{
+	public static string timetext;
+	public float levelTime = 60f;
+	float timeLeft;
+
+	// Use this for initialization
+	void Start ()
+	{
+		timeLeft=levelTime;
+		timetext=((int)timeLeft).ToString();
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if(LevelPass.isPaused || LevelPass.LevelComplete || LevelPass.Gameover)
+			return;
+
+		timeLeft-=Time.deltaTime;
+		if(timeLeft<=0)
+		{
+			timeLeft=0;
+			LevelPass.Gameover=true;
+		}
+		timetext=((int)timeLeft).ToString();
+	}
+}
