@@ -66,6 +66,7 @@ namespace UnityEngine
 				if (c is Transform) continue;
 				Component copy = (Component)c.MemberwiseClone();
 				copy.gameObject = go;
+				copy.name = go.name;
 				copy.OnCloned();
 				go.components.Add(copy);
 				map[c] = copy;
@@ -109,10 +110,17 @@ namespace UnityEngine
 			return null;
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public T[] GetComponents<T>() where T : Component
 		{
-			T c = new T();
+			return components.FindAll(c => c is T && !c.destroyed).ConvertAll(c => (T)c).ToArray();
+		}
+
+		public T AddComponent<T>() where T : Component, new() { return (T)AddComponent(typeof(T)); }
+		public Component AddComponent(Type componentType)
+		{
+			Component c = (Component)Activator.CreateInstance(componentType);
 			c.gameObject = this;
+			c.name = name;
 			components.Add(c);
 			Engine.AwakeTree(this);
 			return c;
