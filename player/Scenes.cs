@@ -10,7 +10,7 @@ public static class Scenes
 
 	static Vector3 V(float x, float y, float z) { return new Vector3(x, y, z); }
 
-	// Makes the object at a path (from the scene's roots, or under a prefab) with its components.
+	// Finds or makes the object at a path (from the scene's roots, or under a prefab) and adds components.
 	public static GameObject Obj(string path, Vector3 at, params Type[] types) { return Under(null, path, at, types); }
 	public static GameObject Obj(string path, params Type[] types) { return Under(null, path, O, types); }
 
@@ -21,7 +21,7 @@ public static class Scenes
 		for (int i = 0; i < parts.Length; i++)
 		{
 			Transform next = t is null ? Engine.Roots.Find(r => r.name == parts[i])?.transform : t.FindChild(parts[i]);
-			if (next is null || i == parts.Length - 1)
+			if (next is null)
 			{
 				next = new GameObject(parts[i]).transform;
 				if (!(t is null)) { next.parent = t; next.localPosition = O; next.localRotation = Quaternion.identity; }
@@ -220,11 +220,8 @@ public static class Scenes
 		Target("GroundTarget", "GroundTarget", V(-20, 1, 15), 1);
 
 		if (n == 2 || n == 5 || n == 8) Lanterns();
-		if (n == 8 || n == 9 || n == 14)
-		{
-			Obj("DiwaliNewUI_1/FruitCount", typeof(UILabel), typeof(FruitCountLevel8));
-			Obj("DiwaliNewUI_1/FruitsLeft", typeof(UILabel));
-		}
+		Obj("DiwaliNewUI_1/FruitCount", typeof(UILabel), typeof(FruitCountLevel8));
+		Obj("DiwaliNewUI_1/FruitsLeft", typeof(UILabel));
 		switch (n)
 		{
 			case 0: Level0(); break;
@@ -276,11 +273,12 @@ public static class Scenes
 		f.AddComponent<Rigidbody>().isKinematic = true;
 	}
 
-	static void Cannon(string name, Vector3 at, Vector3 shoot, Vector3 target, string targetName, params Type[] types)
+	static GameObject Cannon(string name, Vector3 at, Vector3 shoot, Vector3 target, string targetName, params Type[] types)
 	{
-		Obj(name, at, types);
+		GameObject cannon = Obj(name, at, types);
 		Obj(name + "/CannonPoint/PIPE/FruitShoot", shoot);
 		Obj(name + "/" + targetName, target);
+		return cannon;
 	}
 
 	static void FruitCannon()
@@ -298,8 +296,7 @@ public static class Scenes
 		Obj("Starget/Base", typeof(MeshRenderer));
 		Obj("Starget/Prize", typeof(MeshRenderer)).renderer.enabled = false;
 		Sphere(Obj("Window", V(8, 1, 20), typeof(mov)), 1, "Window");
-		Cannon("Fruty_Spawn", V(15, 0, 30), V(0, 1, 0), V(0, 1, 0), "ffp", typeof(FruitProjection));
-		C<FruitProjection>(Obj("Fruty_Spawn")).enabled = false;
+		C<FruitProjection>(Cannon("Fruty_Spawn", V(15, 0, 30), V(0, 1, 0), V(0, 1, 0), "ffp", typeof(FruitProjection))).enabled = false;
 		Obj("Cannonr/ffpr", V(-15, 1, 30));
 		Sphere(Obj("Ground", V(-15, 0, 30)), 1);
 	}
@@ -316,10 +313,8 @@ public static class Scenes
 		GameObject ballTarget = Sphere(Obj("A_Pendulum/ThreadBall", V(0, 1, 25), typeof(PenduRot)), 1, "PendulumTarget");
 		C<PenduRot>(ballTarget).speed = 2;
 		C<PenduRot>(ballTarget).enabled = false;
-		Cannon("BallCannon1", V(-20, 0, 40), V(0, 1, 0), V(-10, 1, 0), "ffp", typeof(BallInstanciation));
-		Cannon("BallCannon2", V(20, 0, 40), V(0, 1, 0), V(10, 1, 0), "ffp", typeof(BallInstanciation));
-		C<BallInstanciation>(Obj("BallCannon1")).MyBall = ball;
-		C<BallInstanciation>(Obj("BallCannon2")).MyBall = ball;
+		C<BallInstanciation>(Cannon("BallCannon1", V(-20, 0, 40), V(0, 1, 0), V(-10, 1, 0), "ffp", typeof(BallInstanciation))).MyBall = ball;
+		C<BallInstanciation>(Cannon("BallCannon2", V(20, 0, 40), V(0, 1, 0), V(10, 1, 0), "ffp", typeof(BallInstanciation))).MyBall = ball;
 	}
 
 	static void Wala()

@@ -35,6 +35,7 @@ namespace UnityEngine
 			PlayerPrefs.DeleteAll();
 			Random.InitState(1);
 			Input.Clear(true);
+			Debug.last = null;
 		}
 
 		public static void Report(Exception e)
@@ -279,7 +280,7 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		static string last;
+		internal static string last;
 		static int repeats;
 
 		// Repeated lines are folded, as Unity's console can collapse them.
