@@ -57,7 +57,7 @@ namespace UnityEngine
 			map[src.transform] = go.transform;
 			go.tag = src.tag;
 			go.layer = src.layer;
-			go.activeSelf = src.activeSelf;
+			go.selfActive = src.selfActive;
 			go.transform.localPosition = src.transform.localPosition;
 			go.transform.localRotation = src.transform.localRotation;
 			go.transform.localScale = src.transform.localScale;
@@ -80,7 +80,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal List<Component> components = new List<Component>();
-		internal bool activeSelf = true, prefab, keep;
+		internal bool selfActive = true, prefab, keep;
 		public string tag = "Untagged";
 		public int layer;
 		public Transform transform;
@@ -96,11 +96,12 @@ namespace UnityEngine
 		}
 
 		public GameObject gameObject { get { return this; } }
+		public bool activeSelf { get { return selfActive; } }
 		public bool activeInHierarchy { get { return activeSelf && !destroyed && (transform.parent is null ? !prefab : transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive(bool value)
 		{
-			activeSelf = value;
+			selfActive = value;
 			if (value) Engine.AwakeTree(this);
 		}
 
