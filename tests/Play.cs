@@ -17,6 +17,8 @@ public abstract class Play
 	protected static void Load(string scene, bool play = true)
 	{
 		Player.Start();
+		// A fresh player starts unpaused; the game keeps this flag across scene loads.
+		LevelPass.isPaused = false;
 		Do("load " + scene, "frames 1");
 		if (play && scene.StartsWith("Level") && int.TryParse(scene.Substring(5), out int n))
 		{
