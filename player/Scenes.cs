@@ -243,7 +243,7 @@ public static class Scenes
 			case 12: Obj("ForallTest", typeof(ForallTest)); break;
 			case 14:
 				FruitCannon();
-				Sphere(Obj("FruitZone", V(0, 8, 40), typeof(fruitGo)), 1, "Untagged", true);
+				Sphere(Obj("FruitZone", V(0, 5, 40), typeof(fruitGo)), 1, "Untagged", true);
 				break;
 		}
 	}

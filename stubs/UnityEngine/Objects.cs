@@ -89,7 +89,7 @@ namespace UnityEngine
 		public GameObject(string name)
 		{
 			this.name = name;
-			transform = new Transform();
+			transform = new Transform { name = name };
 			transform.gameObject = this;
 			components.Add(transform);
 			Engine.Roots.Add(this);
