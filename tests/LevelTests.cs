@@ -113,6 +113,7 @@ public class LevelTests : Play
 		Assert.True(Vector3.Distance(Find("WeaponCam").transform.position, Find("Main Camera").transform.position) < 0.01f);
 		Frames(4);
 		Assert.True(target == null);
+		Assert.Equal(0, Engine.Errors);
 	}
 
 	[Fact]
