@@ -43,7 +43,7 @@ public class PropTests : Play
 	public void J25_CrackersBurstUnderOneParentAndTheWalaChainRuns()
 	{
 		Load("Level4");
-		Assert.Single(Engine.Roots.Where(r => r.name == "CrackerParent"));
+		Assert.Single(Engine.Roots, r => r.name == "CrackerParent");
 		Transform parent = GameObject.Find("CrackerParent").transform;
 		Assert.InRange(parent.childCount, 1, 4);
 		ParticleSystem burst = parent.GetChild(0).GetComponent<ParticleSystem>();
