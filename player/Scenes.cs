@@ -10,7 +10,8 @@ public static class Scenes
 
 	static Vector3 V(float x, float y, float z) { return new Vector3(x, y, z); }
 
-	// Finds or makes the object at a path (from the scene's roots, or under a prefab) and adds components.
+	// Finds or makes the object at a path (from the scene's roots, or under a prefab) and adds components;
+	// a position is given to an object when it is made.
 	public static GameObject Obj(string path, Vector3 at, params Type[] types) { return Under(null, path, at, types); }
 	public static GameObject Obj(string path, params Type[] types) { return Under(null, path, O, types); }
 
@@ -24,11 +25,11 @@ public static class Scenes
 			if (next is null)
 			{
 				next = new GameObject(parts[i]).transform;
-				if (!(t is null)) { next.parent = t; next.localPosition = O; next.localRotation = Quaternion.identity; }
+				if (!(t is null)) { next.parent = t; next.localRotation = Quaternion.identity; }
+				next.localPosition = i == parts.Length - 1 ? at : O;
 			}
 			t = next;
 		}
-		t.localPosition = at;
 		foreach (Type type in types) t.gameObject.AddComponent(type);
 		return t.gameObject;
 	}
