@@ -55,20 +55,7 @@ public static class Player
 	}
 
 	// Finds inactive objects too, so that show can tell what is hidden.
-	public static GameObject FindAny(string path)
-	{
-		string[] parts = path.Split('/');
-		var stack = new Stack<Transform>(Engine.Roots.Select(r => r.transform));
-		while (stack.Count > 0)
-		{
-			Transform t = stack.Pop(), up = t;
-			int i = parts.Length - 1;
-			while (i >= 0 && !(up is null) && up.gameObject.name == parts[i]) { up = up.parent; i--; }
-			if (i < 0) return t.gameObject;
-			for (int c = 0; c < t.childCount; c++) stack.Push(t.GetChild(c));
-		}
-		return null;
-	}
+	public static GameObject FindAny(string path) { return Engine.Find(path, true); }
 
 	static string Text(object v)
 	{

@@ -55,8 +55,6 @@ namespace UnityEngine
 			return methods[key] = m;
 		}
 
-		public static bool Has(object target, string name) { return Method(target.GetType(), name, 0) != null; }
-
 		public static object Call(object target, string name, object[] args)
 		{
 			MethodInfo m = Method(target.GetType(), name, args.Length);
@@ -65,22 +63,23 @@ namespace UnityEngine
 			catch (TargetInvocationException e) { Report(e.InnerException); return null; }
 		}
 
-		public static IEnumerable<GameObject> All()
+		// The scene's objects, depth first; the host may ask for inactive ones too.
+		public static IEnumerable<GameObject> All(bool includeInactive = false)
 		{
-			var stack = new Stack<GameObject>(Roots.Where(r => r.activeInHierarchy).Reverse());
+			var stack = new Stack<GameObject>(Roots.Where(r => includeInactive || r.activeInHierarchy).Reverse());
 			while (stack.Count > 0)
 			{
 				GameObject go = stack.Pop();
 				yield return go;
 				for (int i = go.transform.children.Count - 1; i >= 0; i--)
-					if (go.transform.children[i].gameObject.activeSelf) stack.Push(go.transform.children[i].gameObject);
+					if (includeInactive || go.transform.children[i].gameObject.activeSelf) stack.Push(go.transform.children[i].gameObject);
 			}
 		}
 
-		internal static GameObject Find(string path)
+		public static GameObject Find(string path, bool includeInactive = false)
 		{
 			string[] parts = path.Split('/');
-			foreach (GameObject go in All())
+			foreach (GameObject go in All(includeInactive))
 			{
 				Transform t = go.transform;
 				int i = parts.Length - 1;
