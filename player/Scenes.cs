@@ -76,17 +76,19 @@ public static class Scenes
 
 	static void Resource(string path, UnityEngine.Object o) { Engine.ResourceTable[path] = o; }
 
+	static void Scene(string name, Action build) { Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build)); }
+
 	public static void Register()
 	{
 		Engine.Scenes.Clear();
-		Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("LevelStartPage", Menu));
-		Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("HomePage", Menu));
-		Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("LevelSelectionScreen", LevelSelection));
-		Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("LoadingScreen", () => Obj("LoadingScreen", typeof(LoadingScreen))));
+		Scene("LevelStartPage", Menu);
+		Scene("HomePage", Menu);
+		Scene("LevelSelectionScreen", LevelSelection);
+		Scene("LoadingScreen", () => Obj("LoadingScreen", typeof(LoadingScreen)));
 		for (int i = 0; i < 15; i++)
 		{
 			int n = i;
-			Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>("Level" + n, () => Level(n)));
+			Scene("Level" + n, () => Level(n));
 		}
 
 		Resource("AudioBg", Prefab("AudioBg", typeof(AudioSource)));

@@ -166,10 +166,8 @@ public class PropTests : Play
 		Assert.Equal(0, RavanasuraAnim.HeadCount);
 		Assert.True(Find("char:polySurface13").renderer.enabled && Find("char:polySurface13").collider.enabled);
 		Assert.False(door.enabled);
-		Assert.True(anim(Find("Raavanasura")).IsPlaying("HandMove"));
+		Assert.True(Find("Raavanasura").animation.IsPlaying("HandMove"));
 	}
-
-	static Animation anim(GameObject go) { return go.animation; }
 
 	[Fact]
 	public void J31_SceneryMoves()
