@@ -153,17 +153,19 @@ namespace UnityEngine
 			Kill(go);
 		}
 
+		static bool Live(MonoBehaviour b) { return b.enabled && !b.destroyed && b.gameObject.activeInHierarchy; }
+
 		static void Run(string method, List<MonoBehaviour> list)
 		{
 			foreach (MonoBehaviour b in list)
-				if (b.enabled && b.started && !b.destroyed && b.gameObject.activeInHierarchy) Call(b, method, new object[0]);
+				if (b.started && Live(b)) Call(b, method, new object[0]);
 		}
 
 		public static void Frame()
 		{
 			Time.deltaTime = Step;
 			foreach (MonoBehaviour b in Behaviours())
-				if (b.enabled && !b.started && !b.destroyed && b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start", new object[0]); }
+				if (!b.started && Live(b)) { b.started = true; Call(b, "Start", new object[0]); }
 			Run("FixedUpdate", Behaviours());
 			Physics.Step();
 			Run("Update", Behaviours());
@@ -206,8 +208,6 @@ namespace UnityEngine
 			}
 			foreach (GameObject go in Roots.ToArray()) if (!go.keep) { Roots.Remove(go); Kill(go); }
 			foreach (var d in destroys.Keys.ToArray()) if (d.destroyed) destroys.Remove(d);
-			routines.RemoveAll(r => r.owner.destroyed);
-			Invokes.RemoveAll(i => i.owner.destroyed);
 			Application.loadedLevel = index;
 			Application.loadedLevelName = Scenes[index].Key;
 			Loading = true;
