@@ -168,14 +168,18 @@ public static class Scenes
 	static void Menu()
 	{
 		Obj("Main Camera", typeof(Camera), typeof(AudioSource)).tag = "MainCamera";
-		if (Application.loadedLevelName == "LevelStartPage") Obj("AudioBg", typeof(AudioSource));
+		// The kept objects are made by the scene the game starts with.
+		if (Application.loadedLevelName == "LevelStartPage")
+		{
+			Obj("AudioBg", typeof(AudioSource));
+			Obj("RateUsObj", typeof(RateUsObj));
+			Obj("NeverDestroyed", typeof(NeverDestroyed));
+		}
 		Ui();
 		Obj("LevelEntry", typeof(LevelEntry));
 		Obj("TitleCornner1", typeof(UISprite));
 		Obj("TitleCornner2", typeof(UISprite));
 		Obj("MakeHide", typeof(MakeHide));
-		Obj("RateUsObj", typeof(RateUsObj));
-		Obj("NeverDestroyed", typeof(NeverDestroyed));
 		XmlTest more = C<XmlTest>(Obj("MoreApps", typeof(XmlTest)));
 		for (int i = 1; i <= 4; i++)
 		{
@@ -462,6 +466,10 @@ public static class Scenes
 		blink.changeTime = 0.5f;
 		C<PendulumFun>(Obj("PendulumFun", typeof(Animator), typeof(PendulumFun))).startTime = 1;
 		Clips(Obj("AnimMale", typeof(AnimMale)), "Dance", 2);
-		Clips(Obj("FanRotMov", typeof(FanRotMov)), "FanRotAnim", 1);
+		GameObject fan = Obj("FanRotMov", typeof(FanRotMov));
+		Clips(fan, "FanRotAnim", 1);
+		// The fan's default clip, which its Animation plays by itself, looping.
+		fan.animation.Play("FanRotAnim");
+		fan.animation["FanRotAnim"].wrapMode = WrapMode.Loop;
 	}
 }

@@ -59,7 +59,7 @@ public class ArrowHitScript : MonoBehaviour
 	{
         if (IsRaycast == true)
         {
-            if (Physics.Raycast(GameObject.Find("RaycastCube").transform.position, GameObject.Find("RaycastCube").transform.forward, out hit, 1.0f))
+            if (Physics.Raycast(transform.FindChild("RaycastCube").position, transform.FindChild("RaycastCube").forward, out hit, 1.0f))
             {
                 // Board faces are named "500", "200" and "000"; each branch turns off the hit
                 // collider and the first three children of its parent, so one board scores once.
@@ -83,7 +83,7 @@ public class ArrowHitScript : MonoBehaviour
                     // Stopping the ray and removing the cube keeps this arrow from scoring a
                     // second time.
                     IsRaycast = false;
-                    Destroy(GameObject.Find("RaycastCube"));
+                    Destroy(transform.FindChild("RaycastCube").gameObject);
                 }
                 if (hit.collider.gameObject.name == "200")
                 {
@@ -96,7 +96,7 @@ public class ArrowHitScript : MonoBehaviour
                     LevelPass.score = LevelPass.score + 200;
                     hit.collider.gameObject.transform.GetChild(0).gameObject.AddComponent<ScorePopUp>().enabled = true;
                     IsRaycast = false;
-                    Destroy(GameObject.Find("RaycastCube"));
+                    Destroy(transform.FindChild("RaycastCube").gameObject);
                 }
                 if (hit.collider.gameObject.name == "000")
                 {
@@ -109,7 +109,7 @@ public class ArrowHitScript : MonoBehaviour
                     // The arrow's own collider goes off so it passes through a missed board.
                     this.gameObject.collider.enabled = false;
                     hit.collider.gameObject.transform.GetChild(0).gameObject.renderer.material.mainTexture = (Texture2D)Resources.Load("Textures/miss");
-                    Destroy(GameObject.Find("RaycastCube"));
+                    Destroy(transform.FindChild("RaycastCube").gameObject);
                     hit.collider.gameObject.transform.GetChild(0).gameObject.AddComponent<ScorePopUp>().enabled = true;
                     IsRaycast = false;
 

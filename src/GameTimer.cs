@@ -9,8 +9,8 @@ public class GameTimer : MonoBehaviour
 	public float levelTime = 60f;
 	float timeLeft;
 
-	// Use this for initialization
-	void Start ()
+	// Set in Awake, so that GuiEvents.Start reads this level's time.
+	void Awake ()
 	{
 		timeLeft=levelTime;
 		timetext=((int)timeLeft).ToString();

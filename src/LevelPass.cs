@@ -26,8 +26,8 @@ public class LevelPass : MonoBehaviour
 
 	public int targets;
 
-	// Use this for initialization
-	void Start ()
+	// Set in Awake, so that the level's state is there before any other script's Start reads it.
+	void Awake ()
 	{
 		levelNumber=int.Parse(Application.loadedLevelName.Substring(5));
 		CurrLevelNumb=levelNumber;
@@ -65,6 +65,10 @@ public class LevelPass : MonoBehaviour
 				accuracyScore=1000f*no_of_Hitted_Targets/no_of_Arrows;
 			timeBonusScore=10f*int.Parse(GameTimer.timetext);
 			finalScore=score+accuracyScore+timeBonusScore;
+			// The menu's kept NeverDestroyed adds up the completed levels' final scores.
+			GameObject keeper=GameObject.Find("NeverDestroyed");
+			if(keeper!=null)
+				keeper.GetComponent<NeverDestroyed>().overallScrore+=finalScore;
 			if(finalScore>PlayerPrefs.GetInt("HighScore"+CurrLevelNumb))
 				IsHighScore=true;
 			// The next level's build index, which the menu's ContinueButton loads.

@@ -56,7 +56,7 @@ public class RavanAnim : MonoBehaviour
 		if (isShieldHit && OneTimAnimTrig_Full == false)
 		{
 			animation.Play("fullAnim");
-			OneTimAnimTrig_Full = false;
+			OneTimAnimTrig_Full = true;
 		}
 		
 		if (isShieldHit == false && OneTimAnimTrig_Calm == false)

@@ -97,6 +97,15 @@ public class LevelTests : Play
 	}
 
 	[Fact]
+	public void AnArrowScoresWithItsOwnRayWhileAnotherFlies()
+	{
+		Load("Level0");
+		Do("aim 0 -30", "mouse down", "frames 26", "mouse up");
+		Shoot("Board1/500", 0.6f);
+		Assert.Equal(500f, LevelPass.score);
+	}
+
+	[Fact]
 	public void J4_GroundTargetFallsAndTheCameraBacksOff()
 	{
 		Load("Level0");

@@ -28,10 +28,9 @@ public class MenuTests : Play
 	[Fact]
 	public void J22_HomePageCornersRateUsAndNeverDestroyed()
 	{
-		Load("HomePage", false);
-		Assert.False(RateUsObj.isShowRateUs);
+		Player.Start();
 		PlayerPrefs.SetInt("RateRemind", 1);
-		Do("load HomePage", "frames 1");
+		Do("frames 1", "load HomePage", "frames 1");
 		Assert.True(RateUsObj.isShowRateUs);
 		Frames(1.9f);
 		Assert.Equal(1f, Get<UISprite>("TitleCornner1").alpha);
@@ -40,10 +39,12 @@ public class MenuTests : Play
 		Assert.Equal(0f, Get<UISprite>("TitleCornner1").alpha);
 		Frames(0.3f);
 		Assert.Equal(1f, Get<UISprite>("TitleCornner1").alpha);
-		Do("load Level0", "frames 1");
-		Assert.NotNull(GameObject.Find("NeverDestroyed"));
+		Do("load Level0", "frames 1", "click StartPopup/Window0/PlayButton", "key Insert", "frames 1");
+		float level0 = LevelPass.finalScore;
+		Do("click NextLevelButt", "frames 3", "click StartPopup/Window1/PlayButton");
+		Assert.Single(GameObject.Find("NeverDestroyed").GetComponents<NeverDestroyed>());
 		LevelPass.Gameover = true;
-		Assert.Contains("Overall Score____", Printed(() => Do("frames 1")));
+		Assert.Contains("Overall Score____" + level0, Printed(() => Do("frames 1")));
 	}
 
 	[Fact]

@@ -133,6 +133,7 @@ public class PropTests : Play
 		Shoot("DoorGroup1/DoorTarget", 0.5f);
 		Assert.False(Get<RotatePlaneAround>("Door1").enabled);
 		Assert.True(Find("Big_Fire").activeSelf);
+		Assert.False(anim.IsPlaying("fullAnim"));
 	}
 
 	[Fact]
@@ -184,6 +185,7 @@ public class PropTests : Play
 		Assert.True(Get<Animator>("PendulumFun").bools["Start"]);
 		Assert.True(Find("AnimMale").animation.IsPlaying("Dance"));
 		Assert.Equal(0.2f, Find("FanRotMov").animation["FanRotAnim"].speed);
+		Assert.True(Find("FanRotMov").animation.IsPlaying("FanRotAnim"));
 		float light = Get<Light>("IntensityBlink").intensity;
 		Frames(0.5f);
 		Assert.NotEqual(light, Get<Light>("IntensityBlink").intensity);
