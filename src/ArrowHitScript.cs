@@ -138,7 +138,8 @@ public class ArrowHitScript : MonoBehaviour
 	{
 		if(MyCollision.gameObject.tag == "GroundTarget")
 		{
-			StartCoroutine(CamZoom());
+			// The bow runs the zoom, so it ends even when this arrow's 2.5 s run out first.
+			gameplayer.GetComponentInChildren<Baanam>().StartCoroutine(CamZoom());
 			LevelPass.no_of_Hitted_Targets++;
 			
      	    // Flight is stopped and the rigidbody removed before parenting; otherwise
@@ -161,7 +162,7 @@ public class ArrowHitScript : MonoBehaviour
 		
 		if(MyCollision.gameObject.tag == "AirTarget")
 		{
-				StartCoroutine(CamZoom());
+				gameplayer.GetComponentInChildren<Baanam>().StartCoroutine(CamZoom());
 			LevelPass.no_of_Hitted_Targets ++;
 			
 			gameObject.GetComponent<ArrowShootScript>().enabled = false;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class ScorePopUp : MonoBehaviour 
 {
 	public static Texture2D PopUpScore;
-	public static float size;
+	public float size;
 
 	// Use this for initialization
 	

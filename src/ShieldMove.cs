@@ -23,18 +23,20 @@ public class ShieldMove : MonoBehaviour
 		if (Input.GetKeyDown(KeyCode.A))
 		{
 			MoveInwards = true;
+			MoveOutwards = false;
 		}
 		if (Input.GetKeyDown(KeyCode.S))
 		{
 			MoveOutwards = true;
+			MoveInwards = false;
 		}
 		if (MoveInwards == true)
 		{
-			transform.position = Vector3.Lerp(fromPos, toPos, 5*Time.deltaTime);
+			transform.position = Vector3.Lerp(transform.position, toPos, 5*Time.deltaTime);
 		}
 		if (MoveOutwards == true)
 		{
-			transform.position = Vector3.Lerp(toPos, fromPos, 5*Time.deltaTime);
+			transform.position = Vector3.Lerp(transform.position, fromPos, 5*Time.deltaTime);
 		}
 	}
 }

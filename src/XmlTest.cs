@@ -91,16 +91,17 @@ public class XmlTest : MonoBehaviour
 	{	
 		WWW hs_get = new WWW(url);
 		yield return hs_get;
+		if (hs_get.error != null) yield break;
 		
 		XmlDocument doc = new XmlDocument();
 		doc.XmlResolver = null;
 		doc.LoadXml(hs_get.text);
 		xmldoc = doc;
 		
-		int rows = Mathf.Min(xmldoc.ChildNodes[0].ChildNodes.Count, DataFrmXml.GetLength(0));
+		int rows = Mathf.Min(xmldoc.DocumentElement.ChildNodes.Count, DataFrmXml.GetLength(0));
 		for (int i = 0; i < rows; i++)
 		{
-			XmlNodeList fields = xmldoc.ChildNodes[0].ChildNodes[i].ChildNodes;
+			XmlNodeList fields = xmldoc.DocumentElement.ChildNodes[i].ChildNodes;
 			int cols = Mathf.Min(fields.Count, DataFrmXml.GetLength(1));
 			for (int j = 0; j < cols; j++)
 			{

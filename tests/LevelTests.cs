@@ -122,6 +122,16 @@ public class LevelTests : Play
 		Assert.True(Vector3.Distance(Find("WeaponCam").transform.position, Find("Main Camera").transform.position) < 0.01f);
 		Frames(4);
 		Assert.True(target == null);
+		// A hit later than 1.5 s after the shot: the arrow's own 2.5 s end before the zoom's 1 s.
+		Load("Level0");
+		target = Find("GroundTarget");
+		Shoot("GroundTarget", 0);
+		target.transform.position += new Vector3(0, 50, 0);
+		Frames(1.6f);
+		Transform arrow = GameObject.Find("Arrow0").transform;
+		target.transform.position = arrow.position + arrow.forward * 2;
+		Frames(1.2f);
+		Assert.Equal(Find("Players").transform, Find("Main Camera").transform.parent);
 		Assert.Equal(0, Engine.Errors);
 	}
 

@@ -181,7 +181,11 @@ public class PropTests : Play
 		foreach (string n in names) Assert.NotEqual(before[n], Find(n).transform.position.ToString() + Find(n).transform.rotation);
 		Assert.InRange(Find("Translate_Limit_X").transform.position.x, 3f, 3.11f);
 		Do("key A");
-		Assert.True(Find("ShieldMove").transform.position.x > 0);
+		Frames(2);
+		Assert.Equal(2f, Find("ShieldMove").transform.position.x, 2);
+		Do("key S");
+		Frames(2);
+		Assert.Equal(0f, Find("ShieldMove").transform.position.x, 2);
 		Assert.True(Get<Animator>("PendulumFun").bools["Start"]);
 		Assert.True(Find("AnimMale").animation.IsPlaying("Dance"));
 		Assert.Equal(0.2f, Find("FanRotMov").animation["FanRotAnim"].speed);

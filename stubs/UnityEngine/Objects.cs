@@ -111,6 +111,13 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T GetComponentInChildren<T>() where T : Component
+		{
+			T own = GetComponent<T>();
+			foreach (Transform c in transform.children) if (own == null) own = c.gameObject.GetComponentInChildren<T>();
+			return own;
+		}
+
 		public T[] GetComponents<T>() where T : Component
 		{
 			return components.FindAll(c => c is T && !c.destroyed).ConvertAll(c => (T)c).ToArray();
