@@ -15,7 +15,7 @@ public class FinalDoorOpen : MonoBehaviour
     {
         // Start overwrites any MyRotation set in the Inspector, so the swing is always centred on
         // a -60 degree X tilt.
-        this.MyRotation = new Vector3(-60f, 0f, 0f);
+        MyRotation = new Vector3(-60f, 0f, 0f);
     }
 
     // Update is called once per frame
@@ -23,7 +23,7 @@ public class FinalDoorOpen : MonoBehaviour
     {
         // Sin keeps the swing within ±rotAngle degrees along MyDirection, one cycle every
         // 2π/rotSpeed seconds.
-        base.transform.localEulerAngles
-            = this.MyDirection * Mathf.Sin(Time.time * this.rotSpeed) * (float)this.rotAngle + this.MyRotation;
+        transform.localEulerAngles
+            = MyDirection * Mathf.Sin(Time.time * rotSpeed) * rotAngle + MyRotation;
     }
 }

@@ -14,6 +14,6 @@ public class FishStandRotate : MonoBehaviour
     {
         // Speed is in degrees per second about local Z; deltaTime makes the spin independent of
         // frame rate.
-        this.transform.Rotate(0f, 0f, this.Speed * Time.deltaTime);
+        transform.Rotate(0f, 0f, Speed * Time.deltaTime);
     }
 }

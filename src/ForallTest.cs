@@ -21,15 +21,15 @@ public class ForallTest : MonoBehaviour
     {
         // Rebuilt every frame so the box stays XVal pixels from the right edge after a resize; at
         // width 1280, x is 1190.
-        this.rec = new Rect(Screen.width + this.XVal, 0f, Size_X, Size_Y);
+        rec = new Rect(Screen.width + XVal, 0f, Size_X, Size_Y);
     }
 
     private void OnGUI()
     {
         // GUI mouse positions start at the top-left, so y=0 puts the box at the top of the screen.
-        if (this.rec.Contains(Event.current.mousePosition))
+        if (rec.Contains(Event.current.mousePosition))
         {
-            base.print("Inside");
+            print("Inside");
             GuiEvents.Instance.IsMouseOnPause = true;
         }
         else

@@ -19,28 +19,28 @@ public class FruitCountLevel8 : MonoBehaviour
 		{
 			if (Application.loadedLevelName == "Level8")
 			{
-				FruitCountLevel8.HitCount = 15;
+				HitCount = 15;
 			}
 			else if (Application.loadedLevelName == "Level9")
 			{
-				FruitCountLevel8.HitCount = 15;
+				HitCount = 15;
 			}
 			else if (Application.loadedLevelName == "Level14")
 			{
-				FruitCountLevel8.HitCount = 16;
+				HitCount = 16;
 			}
 			else if (Application.loadedLevelName == "Level22")
 			{
-				FruitCountLevel8.HitCount = 12;
+				HitCount = 12;
 			}
 			// Needs a UILabel on this object and a scene object named "FruitsLeft" that also has a
 			// UILabel.
-			base.gameObject.GetComponent<UILabel>().enabled = true;
+			gameObject.GetComponent<UILabel>().enabled = true;
 			GameObject.Find("FruitsLeft").GetComponent<UILabel>().enabled = true;
 		}
 		else
 		{
-			base.gameObject.GetComponent<UILabel>().enabled = false;
+			gameObject.GetComponent<UILabel>().enabled = false;
 			GameObject.Find("FruitsLeft").GetComponent<UILabel>().enabled = false;
 		}
 	}
@@ -49,6 +49,6 @@ public class FruitCountLevel8 : MonoBehaviour
 	private void Update()
 	{
 		// Refreshed every frame so changes made to HitCount elsewhere appear at once.
-		base.gameObject.GetComponent<UILabel>().text = FruitCountLevel8.HitCount.ToString();
+		gameObject.GetComponent<UILabel>().text = HitCount.ToString();
 	}
 }
