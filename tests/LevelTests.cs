@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// J1-J10: playing a level.
+// Playing a level.
 public class LevelTests : Play
 {
 	[Fact]
-	public void J1_BowFiresAnArrowOnceStretched()
+	public void BowFiresAnArrowOnceStretched()
 	{
 		Load("Level0");
 		Aim(new Vector3(0, 1, -20));
@@ -49,7 +49,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J2_ArrowFliesAndDropsThenIsRemoved()
+	public void ArrowFliesAndDropsThenIsRemoved()
 	{
 		Load("Level0");
 		Do("aim 150 0", "mouse down", "frames 26", "mouse up", "frames 2");
@@ -66,7 +66,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J3_FiveHundredBoardScoresOnce()
+	public void FiveHundredBoardScoresOnce()
 	{
 		Load("Level0");
 		GameObject face = Find("Board1/500/Face");
@@ -106,7 +106,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J4_GroundTargetFallsAndTheCameraBacksOff()
+	public void GroundTargetFallsAndTheCameraBacksOff()
 	{
 		Load("Level0");
 		Shoot("GroundTarget", 0.5f);
@@ -156,7 +156,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J5_FruitHitScoresAndCountsDown()
+	public void FruitHitScoresAndCountsDown()
 	{
 		Load("Level8");
 		Assert.True(Get<UILabel>("FruitCount").enabled);
@@ -173,7 +173,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J6_WheelHitSpinsTheWheel()
+	public void WheelHitSpinsTheWheel()
 	{
 		Load("Level1");
 		Shoot("Wheel/WHEEL_Target", 0.4f);
@@ -185,7 +185,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J7_SmallTargetTipsAndStartsTheFruitSpawner()
+	public void SmallTargetTipsAndStartsTheFruitSpawner()
 	{
 		Load("Level1");
 		Shoot("Starget", 0.4f);
@@ -196,7 +196,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J8_WindowSlidesOpen()
+	public void WindowSlidesOpen()
 	{
 		Load("Level1");
 		float x = Find("Window").transform.position.x;
@@ -206,7 +206,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J9_PendulumHitDropsTheString()
+	public void PendulumHitDropsTheString()
 	{
 		Load("Level3");
 		Shoot("A_Pendulum/ThreadBall", 0.5f);
@@ -217,7 +217,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J10_AllTargetsHitCompletesTheLevel()
+	public void AllTargetsHitCompletesTheLevel()
 	{
 		Load("Level0");
 		Shoot("GroundTarget", 0.5f);

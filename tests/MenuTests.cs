@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// J21-J23: the menus.
+// The menus.
 public class MenuTests : Play
 {
 	[Fact]
-	public void J21_MenuButtonsEnterTheLevels()
+	public void MenuButtonsEnterTheLevels()
 	{
 		Load("LevelStartPage");
 		Do("frames 5", "key Escape");
@@ -26,7 +26,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J22_HomePageCornersRateUsAndNeverDestroyed()
+	public void HomePageCornersRateUsAndNeverDestroyed()
 	{
 		Player.Start();
 		PlayerPrefs.SetInt("RateRemind", 1);
@@ -48,7 +48,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J23_MoreAppsDownloadsTheListAndIcons()
+	public void MoreAppsDownloadsTheListAndIcons()
 	{
 		Load("LevelStartPage");
 		Do("frames 5");

@@ -3,14 +3,14 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J24-J32: the level props.
+// The level props.
 public class PropTests : Play
 {
 	static List<GameObject> Named(string prefix) { return Engine.All().Where(g => g.name.StartsWith(prefix)).ToList(); }
 	static int Count(string name) { return Engine.All().Count(g => g.name == name); }
 
 	[Fact]
-	public void J24_LanternsRiseAndGo()
+	public void LanternsRiseAndGo()
 	{
 		Load("Level2");
 		GameObject lantern = GameObject.Find("Lantern");
@@ -40,7 +40,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J25_CrackersBurstUnderOneParentAndTheWalaChainRuns()
+	public void CrackersBurstUnderOneParentAndTheWalaChainRuns()
 	{
 		Load("Level4");
 		Assert.Single(Engine.Roots, r => r.name == "CrackerParent");
@@ -55,7 +55,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J26_RocketLauncherOpensAndFires()
+	public void RocketLauncherOpensAndFires()
 	{
 		Load("Level5");
 		Shoot("BodyTarget1", 0.5f);
@@ -78,7 +78,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J27_FruitCannonFiresOnAnArc()
+	public void FruitCannonFiresOnAnArc()
 	{
 		Load("Level9");
 		Assert.Equal(Find("Cannonr/ffp"), Get<fruitNewGo>("Cannonr").targetPos);
@@ -102,7 +102,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J28_EachBallFliesToItsOwnCannonsTarget()
+	public void EachBallFliesToItsOwnCannonsTarget()
 	{
 		Load("Level3");
 		Frames(4.5f);
@@ -113,7 +113,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J29_NarakasuraOpensItsDoorsAsTheGroupsClear()
+	public void NarakasuraOpensItsDoorsAsTheGroupsClear()
 	{
 		Load("Level6");
 		Animation anim = Find("Narakasura").animation;
@@ -137,7 +137,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J30_RavanasuraGoesThroughItsPhases()
+	public void RavanasuraGoesThroughItsPhases()
 	{
 		Load("Level7");
 		Animation anim = Find("Raavanasura").animation;
@@ -171,7 +171,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J31_SceneryMoves()
+	public void SceneryMoves()
 	{
 		Load("Level10", false);
 		string[] names = { "PlaneRotate", "RandonRot", "FishStandRotate", "PenduRot", "PenduRotLevel17", "PenduRotLevel17_LR", "ArcRotate",
@@ -202,7 +202,7 @@ public class PropTests : Play
 	}
 
 	[Fact]
-	public void J32_NumberSpriteBoostBarAndCornerHover()
+	public void NumberSpriteBoostBarAndCornerHover()
 	{
 		Load("Level12");
 		Assert.True(Get<UISprite>("Number13").enabled && Get<UISprite>("Number13/Number").enabled);

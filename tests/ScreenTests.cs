@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// J11-J20: the level screens that GuiEvents drives.
+// The level screens that GuiEvents drives.
 public class ScreenTests : Play
 {
 	[Fact]
-	public void J11_StartPopupShowsThisLevelAndHoldsPlay()
+	public void StartPopupShowsThisLevelAndHoldsPlay()
 	{
 		Load("Level3", false);
 		Assert.True(Find("StartPopup/Window3").activeInHierarchy);
@@ -20,7 +20,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J12_PauseResumeBackgroundAndHover()
+	public void PauseResumeBackgroundAndHover()
 	{
 		Load("Level0");
 		Do("click PauseButt", "frames 50");
@@ -38,7 +38,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J13_EscapeOpensAndClosesTheExitPopup()
+	public void EscapeOpensAndClosesTheExitPopup()
 	{
 		Load("Level0");
 		Do("key Escape", "frames 50");
@@ -64,7 +64,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J14_NextLevelGoesThroughTheLoadingScreen()
+	public void NextLevelGoesThroughTheLoadingScreen()
 	{
 		Load("Level0");
 		Do("key Insert", "click NextLevelButt", "frames 1");
@@ -88,7 +88,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J15_HighScorePopupSavesTheRoundedScore()
+	public void HighScorePopupSavesTheRoundedScore()
 	{
 		Load("Level0");
 		LevelPass.score = 1234.6f;
@@ -104,7 +104,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J16_TimeUpShowsThePanelAndOneAd()
+	public void TimeUpShowsThePanelAndOneAd()
 	{
 		Load("Level0");
 		int shown = AndroidGoogleAdsExample.Instance.Shown;
@@ -121,7 +121,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J17_HudFollowsTheLevel()
+	public void HudFollowsTheLevel()
 	{
 		Load("Level2");
 		Assert.Equal("3", Get<UILabel>("Count").text);
@@ -139,7 +139,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J18_MusicAndSpeakerPrefsMuteAndPersist()
+	public void MusicAndSpeakerPrefsMuteAndPersist()
 	{
 		Load("LevelStartPage");
 		Do("click MusicButton", "click MuteButton");
@@ -155,7 +155,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J19_GreetingSlidesInAndAway()
+	public void GreetingSlidesInAndAway()
 	{
 		Load("Level4", false);
 		Assert.True(Find("HappyDiwali2").activeSelf);
@@ -167,7 +167,7 @@ public class ScreenTests : Play
 	}
 
 	[Fact]
-	public void J20_DebugKeysAndLevelSteps()
+	public void DebugKeysAndLevelSteps()
 	{
 		Load("Level5");
 		PlayerPrefs.SetInt("Music", 1);
