@@ -550,12 +550,9 @@ public class GuiEvents : MonoBehaviour
 	/// </summary>
 	public void SetBGCollider(GameObject FrontObj,bool ActivDeactiv)
 	{
-		int Test=0;
-
 		if(FrontObj.GetComponent<UIPanel>())
 		{
-			Test=FrontObj.GetComponent<UIPanel>().depth;
-			BGCollider.GetComponent<UIPanel>().depth = (Test -1);
+			BGCollider.GetComponent<UIPanel>().depth = FrontObj.GetComponent<UIPanel>().depth -1;
 			BGCollider.SetActive(ActivDeactiv);
 		}
 
